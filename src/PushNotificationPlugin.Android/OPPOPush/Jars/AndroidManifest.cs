@@ -351,3 +351,13 @@ namespace Com.Mcs.Aidl {
 		void Process (global::Android.OS.Bundle p0);
 	}
 }
+
+namespace Com.Heytap.Msp.Push.Mode {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.heytap.msp.push.mode']/class[@name='DataMessage']"
+	[global::Android.Runtime.Register ("com/heytap/msp/push/mode/DataMessage", DoNotGenerateAcw=true)]
+	public partial class DataMessage : global::Java.Lang.Object {
+		protected DataMessage (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
