@@ -281,6 +281,89 @@ namespace Com.Heytap.Msp.Push.Callback {
 	}
 }
 
+namespace Com.Mcs.Aidl {
+	[global::Android.Runtime.RegisterAttribute ("com/mcs/aidl/IMcsSdkService", DoNotGenerateAcw=true)]
+	internal partial class IMcsSdkServiceInvoker : global::Java.Lang.Object, global::Com.Mcs.Aidl.IMcsSdkService {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/mcs/aidl/IMcsSdkService", typeof (IMcsSdkServiceInvoker));
+
+		static IntPtr java_class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		IntPtr class_ref;
+
+		public static global::Com.Mcs.Aidl.IMcsSdkService GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<global::Com.Mcs.Aidl.IMcsSdkService> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new global::System.InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle), "com.mcs.aidl.IMcsSdkService"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				global::Android.Runtime.JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IMcsSdkServiceInvoker (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (Handle);
+			class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (local_ref);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		static Delegate cb_process_Landroid_os_Bundle_;
+#pragma warning disable 0169
+		static Delegate GetProcess_Landroid_os_Bundle_Handler ()
+		{
+			if (cb_process_Landroid_os_Bundle_ == null)
+				cb_process_Landroid_os_Bundle_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_Process_Landroid_os_Bundle_);
+			return cb_process_Landroid_os_Bundle_;
+		}
+
+		static void n_Process_Landroid_os_Bundle_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Com.Mcs.Aidl.IMcsSdkService __this = global::Java.Lang.Object.GetObject<global::Com.Mcs.Aidl.IMcsSdkService> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			global::Android.OS.Bundle p0 = global::Java.Lang.Object.GetObject<global::Android.OS.Bundle> (native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+			__this.Process (p0);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_process_Landroid_os_Bundle_;
+		public unsafe void Process (global::Android.OS.Bundle p0)
+		{
+			if (id_process_Landroid_os_Bundle_ == IntPtr.Zero)
+				id_process_Landroid_os_Bundle_ = JNIEnv.GetMethodID (class_ref, "process", "(Landroid/os/Bundle;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			JNIEnv.CallVoidMethod  (Handle, id_process_Landroid_os_Bundle_, __args);
+		}
+
+	}
+}
+
 internal delegate void _JniMarshal_PPII_V(IntPtr jnienv, IntPtr klass, int p0, int p1);
 
 internal delegate bool _JniMarshal_PPILLI_Z(IntPtr jnienv, IntPtr klass, int p0, IntPtr p1, IntPtr p2, int p3);
