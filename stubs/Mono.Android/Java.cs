@@ -28,7 +28,6 @@ namespace Java.Interop {
 }
 
 namespace Java.Lang {
-	[Register ("java/lang/Object", DoNotGenerateAcw=true)]
 	public class Object : IJavaObject {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
 
@@ -93,7 +92,6 @@ namespace Java.Lang {
 }
 
 namespace Android.Content {
-	[Register ("android/content/Context", DoNotGenerateAcw=true)]
 	public class Context : global::Java.Lang.Object {
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
@@ -102,7 +100,6 @@ namespace Android.Content {
 }
 
 namespace Android.OS {
-	[Register ("android/os/Bundle", DoNotGenerateAcw=true)]
 	public class Bundle : global::Java.Lang.Object {
 		public Bundle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{

@@ -11,7 +11,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace Android.Runtime {
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Field | AttributeTargets.Property)]
 	public sealed class RegisterAttribute : Attribute {
 		public RegisterAttribute (string name)
 		{
