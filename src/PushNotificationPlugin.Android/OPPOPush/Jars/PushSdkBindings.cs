@@ -273,8 +273,8 @@ namespace Com.Heytap.Msp.Push.Callback {
 			if (id_processMessage_Landroid_content_Context_Lcom_heytap_msp_push_mode_DataMessage_ == IntPtr.Zero)
 				id_processMessage_Landroid_content_Context_Lcom_heytap_msp_push_mode_DataMessage_ = JNIEnv.GetMethodID (class_ref, "processMessage", "(Landroid/content/Context;Lcom/heytap/msp/push/mode/DataMessage;)V");
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			__args [1] = new JValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
+			__args [1] = new JValue (p1 == null ? IntPtr.Zero : p1.Handle);
 			JNIEnv.CallVoidMethod  (Handle, id_processMessage_Landroid_content_Context_Lcom_heytap_msp_push_mode_DataMessage_, __args);
 		}
 
@@ -357,7 +357,7 @@ namespace Com.Mcs.Aidl {
 			if (id_process_Landroid_os_Bundle_ == IntPtr.Zero)
 				id_process_Landroid_os_Bundle_ = JNIEnv.GetMethodID (class_ref, "process", "(Landroid/os/Bundle;)V");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			JNIEnv.CallVoidMethod  (Handle, id_process_Landroid_os_Bundle_, __args);
 		}
 
